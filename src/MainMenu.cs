@@ -128,7 +128,7 @@ public class MainMenu : MonoBehaviour
 	
 	void MoreApps (iGUIElement call)
 	{
-
+		Application.OpenURL ("market://search?q=pub:Garteria");
 	}
 	
 	void Home (iGUIElement caller)

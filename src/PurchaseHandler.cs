@@ -53,7 +53,7 @@ public class PurchaseHandler : MonoBehaviour {
 		Debug.Log(string.Format("{0} has now been purchased {1} times.",
 			item.name, Unibiller.GetPurchaseCount(item)));
 		
-		// Matching item ids set the adremoved pref to 1; other code must read it for ads to stop.
+		// Matching item ids set the adremoved pref to 1, which stops Quizzer's video ads.
 		if (item.Id.Contains ("com.garteria.dota2"))
 		{
 			PlayerPrefs.SetInt ("adremoved", 1);

@@ -31,6 +31,7 @@ public class Quizzer : MonoBehaviour {
 	public iGUILabel lblItemName;
 	public iGUILabel lblItemDescrip;
 	public iGUILabel lblFinalScore;
+	public string scoreUrl = "http://scores.example/Dota2/addScore.php";
 
 	private Rect leftImage2 = new Rect(0.34f, 0.42f, 0.17f, 0.25f);
 	private Rect rightImage2 = new Rect(0.68f, 0.42f, 0.17f, 0.25f);
@@ -270,7 +271,7 @@ public class Quizzer : MonoBehaviour {
 	public static int adCounter;
 	
 	private IEnumerator GetNextQuizItem() {
-		if (MainMenu.isEasyMode) {
+		if (MainMenu.isEasyMode && PlayerPrefs.GetInt("adremoved") != 1) {
 			adCounter += 1;
 			if (adCounter == 10) {
 				int adShow = UnityEngine.Random.Range(0, 2);
@@ -490,9 +491,11 @@ public class Quizzer : MonoBehaviour {
 	}
 
 	void Menu(iGUIElement call) {
-		AdColony.ShowV4VC(
-		false,
-		"YOUR_ADCOLONY_ZONE_ID");
+		if (PlayerPrefs.GetInt("adremoved") != 1) {
+			AdColony.ShowV4VC(
+			false,
+			"YOUR_ADCOLONY_ZONE_ID");
+		}
 		Application.LoadLevel(0);
 	}
 	
@@ -509,15 +512,17 @@ public class Quizzer : MonoBehaviour {
 		form.AddField("pw", "YOUR_SCORE_SERVER_PASSWORD");
 		form.AddField("name", PlayerPrefs.GetString("name"));
 		form.AddField("score", score);
-		WWW getAllScores = new WWW("http://scores.example/Dota2/addScore.php", form);
+		WWW getAllScores = new WWW(scoreUrl, form);
 		yield return getAllScores;
 		
 		if (!String.IsNullOrEmpty(getAllScores.error)) {
 			print ("Error downloading: " + getAllScores.error);
 		} else {
-			AdColony.ShowV4VC(
-				false,
-				"YOUR_ADCOLONY_ZONE_ID");
+			if (PlayerPrefs.GetInt("adremoved") != 1) {
+				AdColony.ShowV4VC(
+					false,
+					"YOUR_ADCOLONY_ZONE_ID");
+			}
 			Application.LoadLevel(0);
 		}
 	}
