@@ -476,12 +476,12 @@ namespace UnityEngine
 	/// </summary>
 	public static class Resources
 	{
-		static readonly string folder = Path.Combine(AppContext.BaseDirectory, "Resources");
+		static readonly string[] files = Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Resources"));
 		static readonly string[] images = { ".png", ".jpg", ".jpeg", ".tga", ".psd", ".gif", ".bmp" };
 
 		public static Object Load(string path)
 		{
-			string file = Directory.GetFiles(folder).FirstOrDefault(f => string.Equals(Path.GetFileNameWithoutExtension(f), path, StringComparison.OrdinalIgnoreCase));
+			string file = files.FirstOrDefault(f => string.Equals(Path.GetFileNameWithoutExtension(f), path, StringComparison.OrdinalIgnoreCase));
 			if (file == null)
 			{
 				return null;
