@@ -210,7 +210,7 @@ public class Quizzer : MonoBehaviour {
 			timeLeft -= Time.deltaTime;
 			lblTimeLeft.label.text = timeLeft.ToString("#");
 		}
-		if (timeLeft <= 0 && !isGameOver) {
+		if (timeLeft <= 0 && !isGameOver && !gameOverContainer.enabled) {
 			isGameOver = true;
 			GameOver(); 
 		}
@@ -234,7 +234,9 @@ public class Quizzer : MonoBehaviour {
 			}
 			if (isGameOver) {
 				isGameOver = false;
-				GameOver();
+				if (!gameOverContainer.enabled) {
+					GameOver();
+				}
 			}
 		}
 		if (Input.GetKeyDown(KeyCode.Escape)) {
@@ -328,14 +330,14 @@ public class Quizzer : MonoBehaviour {
 		highlighted6 = false;
 		highlighted7 = false;
 		highlighted8 = false;
-		guessItem1.ignoreClicks = false;
-		guessItem2.ignoreClicks = false;
-		guessItem3.ignoreClicks = false;
-		guessItem4.ignoreClicks = false;
-		guessItem5.ignoreClicks = false;
-		guessItem6.ignoreClicks = false;
-		guessItem7.ignoreClicks = false;
-		guessItem8.ignoreClicks = false;
+		guessItem1.ignoreClicks = gameOverContainer.enabled;
+		guessItem2.ignoreClicks = gameOverContainer.enabled;
+		guessItem3.ignoreClicks = gameOverContainer.enabled;
+		guessItem4.ignoreClicks = gameOverContainer.enabled;
+		guessItem5.ignoreClicks = gameOverContainer.enabled;
+		guessItem6.ignoreClicks = gameOverContainer.enabled;
+		guessItem7.ignoreClicks = gameOverContainer.enabled;
+		guessItem8.ignoreClicks = gameOverContainer.enabled;
 		guessItem1.setPositionAndSize(orgButton1);
 		guessItem2.setPositionAndSize(orgButton2);
 		guessItem3.setPositionAndSize(orgButton3);

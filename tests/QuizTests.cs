@@ -104,14 +104,18 @@ public class QuizTests : Play
 		Answer(false);
 		Player.Run(0.6f);
 		Answer(false);
+		Player.Run(1);
 		Assert.Equal("Final Score: 200", Text("lblFinalScore"));
 		Assert.True(Find<iGUIImage>("menuButton").isShown);
 		Assert.All(Guesses(), g => Assert.True(g.ignoreClicks));
 		Assert.Contains("Playing maskOfMadness", Log);
+		Answer(true);
+		Assert.Equal("Score: 200", Text("lblScore"));
+		Assert.Equal("Guesses Left:  0", Text("lblGuessesLeft"));
 	}
 
 	[Fact]
-	public void HardModeClockWarnsAtTenAndFiveSecondsAndEndsTheGameAtZero()
+	public void HardModeClockWarnsAtTenAndFiveSecondsAndEndsTheGameOnceAtZero()
 	{
 		StartQuiz(false);
 		Assert.False(Find<iGUILabel>("lblGuessesLeft").isShown);
@@ -123,7 +127,11 @@ public class QuizTests : Play
 		Player.Run(5);
 		Assert.Equal(Color.red, Find<iGUILabel>("lblTimeLeft").labelColor);
 		Assert.Contains("Playing fiveSeconds", Log);
-		Player.Run(5);
+		Player.Run(3);
+		Answer(false);
+		Player.Run(2.5f);
+		Assert.Single(Log.Split('\n'), l => l.Contains("Playing maskOfMadness"));
+		Assert.False(Find<iGUILabel>("lblNotification").isShown);
 		Assert.Equal("Final Score: 0", Text("lblFinalScore"));
 		Assert.True(Find<iGUIImage>("menuButton").isShown);
 	}
