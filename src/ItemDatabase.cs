@@ -38,7 +38,7 @@ public class ItemDatabase : MonoBehaviour
 		{"helm_of_the_dominator_lg", new List<string>(){"helm_of_iron_will_lg","lifesteal_lg"}},
 		{"hood_of_defiance_lg", new List<string>(){"cloak_lg","ring_of_health_lg","ring_of_regen_lg","ring_of_regen_lg"}},
 		{"invis_sword_lg", new List<string>(){"claymore_lg","shadow_amulet_lg"}},
-		{"lesser_crit_Lg", new List<string>(){"broadsword_lg","blades_of_attack_lg","recipe_lg"}},
+		{"lesser_crit_lg", new List<string>(){"broadsword_lg","blades_of_attack_lg","recipe_lg"}},
 		{"maelstrom_lg", new List<string>(){"mithril_hammer_lg","gloves_lg","recipe_lg"}},
 		{"manta_lg", new List<string>(){"yasha_lg","ultimate_orb_lg","recipe_lg"}},
 		{"mask_of_madness_lg", new List<string>(){"lifesteal_lg","recipe_lg"}},
@@ -177,7 +177,7 @@ public class ItemDatabase : MonoBehaviour
 		{"invis_sword_lg", new List<string>(){"Shadow Blade",
 				"Makes you invisible until the duration ends, or until you attack or cast a spell. While Shadow Walk is active, you move 20% faster and can move through units. If attacking to break the invisibility, you gain 175 bonus damage on that attack. Lasts 14 seconds. Be careful using this item as an escape, good players tend to carry dust!"}},
 
-		{"lesser_crit_Lg", new List<string>(){"Crystalys",
+		{"lesser_crit_lg", new List<string>(){"Crystalys",
 				"Grants a 20% chance to deal 1.75x critical damage on an attack. Critical Strike gives an average of +15% damage per second."}},
 
 		{"maelstrom_lg", new List<string>(){"Maelstrom",

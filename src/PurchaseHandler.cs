@@ -42,6 +42,13 @@ public class PurchaseHandler : MonoBehaviour {
 			items = Unibiller.AllPurchasableItems;
 		}
 	}	
+	void OnDestroy() {
+		Unibiller.onBillerReady -= onBillerReady;
+		Unibiller.onTransactionsRestored -= onTransactionsRestored;
+		Unibiller.onPurchaseCancelled -= onCancelled;
+		Unibiller.onPurchaseFailed -= onFailed;
+		Unibiller.onPurchaseComplete -= onPurchased;
+	}
 	void onBillerReady(UnibillState state) {
 		Debug.Log("onBillerReady:" + state);
 	}

@@ -153,6 +153,11 @@ public class Quizzer : MonoBehaviour {
 		EtceteraAndroidManager.promptFinishedWithTextEvent += promptFinishedWithTextEvent;
 	}
 
+	private void OnDestroy()
+	{
+		EtceteraAndroidManager.promptFinishedWithTextEvent -= promptFinishedWithTextEvent;
+	}
+
 	private void ItemInfo(iGUIElement call)
 	{
         if (ItemDatabase.itemInformation.ContainsKey(randomKey)) {
@@ -206,7 +211,7 @@ public class Quizzer : MonoBehaviour {
 			CheckGuess();
 			highlightedCount = 0;
 		}
-		if (!MainMenu.isEasyMode) {
+		if (!MainMenu.isEasyMode && !gameOverContainer.enabled) {
 			timeLeft -= Time.deltaTime;
 			lblTimeLeft.label.text = timeLeft.ToString("#");
 		}
@@ -358,7 +363,7 @@ public class Quizzer : MonoBehaviour {
 		guessItem6.ignoreClicks = true;
 		guessItem7.ignoreClicks = true;
 		guessItem8.ignoreClicks = true;
-		var result = guessList.Except(answerList).Count() == 0 && answerList.Except(guessList).Count() == 0;
+		var result = guessList.OrderBy(g => g).SequenceEqual(answerList.OrderBy(a => a));
 		if (result) {
 			audio.PlayOneShot(coins);
 			if (!getNextItem && !isGameOver) {

@@ -135,7 +135,11 @@ namespace UnityEngine
 			if (gameObject != null)
 			{
 				Engine.scene.Remove(gameObject);
-				gameObject.components.ForEach(c => c.destroyed = true);
+				foreach (Component component in gameObject.components)
+				{
+					component.destroyed = true;
+					(component as MonoBehaviour)?.Call("OnDestroy");
+				}
 			}
 			obj.destroyed = true;
 		}

@@ -67,6 +67,31 @@ public class QuizTests : Play
 	}
 
 	[Fact]
+	public void ADoubledPartMustBePickedTwice()
+	{
+		StartQuiz(true);
+		string extra = null;
+		for (int i = 0; i < 3000 && extra == null; i++)
+		{
+			string[] parts = Parts().ToArray();
+			string[] shown = Guesses().Select(g => g.image.name).ToArray();
+			extra = parts.Distinct().Count() == parts.Length ? null
+				: parts.FirstOrDefault(p => parts.Count(q => q == p) == 1 && shown.Count(n => n == p) > 1);
+			if (extra == null)
+			{
+				Answer(true);
+				Player.Run(0.6f);
+			}
+		}
+		var picks = Parts().Distinct().Append(extra).ToList();
+		foreach (iGUIImage guess in Guesses().Where(g => picks.Remove(g.image.name)))
+		{
+			Player.Line("click " + guess.name);
+		}
+		Assert.Equal("Incorrect", Text("lblNotification"));
+	}
+
+	[Fact]
 	public void StreakRaisesTheScoreAndItsTextUntilAWrongAnswerResetsIt()
 	{
 		StartQuiz(true);
