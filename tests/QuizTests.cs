@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using iGUI;
 using UnityEngine;
@@ -83,10 +84,13 @@ public class QuizTests : Play
 				Player.Run(0.6f);
 			}
 		}
-		var picks = Parts().Distinct().Append(extra).ToList();
-		foreach (iGUIImage guess in Guesses().Where(g => picks.Remove(g.image.name)))
+		List<string> picks = Parts().Distinct().Append(extra).ToList();
+		foreach (iGUIImage guess in Guesses())
 		{
-			Player.Line("click " + guess.name);
+			if (picks.Remove(guess.image.name))
+			{
+				Player.Line("click " + guess.name);
+			}
 		}
 		Assert.Equal("Incorrect", Text("lblNotification"));
 	}
