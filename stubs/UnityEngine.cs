@@ -405,11 +405,6 @@ namespace UnityEngine
 		{
 			get { return 800; }
 		}
-
-		public static int height
-		{
-			get { return 480; }
-		}
 	}
 
 	/// <summary>
